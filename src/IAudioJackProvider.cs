@@ -1,0 +1,9 @@
+namespace Briteza.CommonAccessories
+{
+    /// <summary>
+    /// Common accessories contract for devices with an audio jack.
+    /// </summary>
+    public interface IAudioJackProvider
+    {
+    }
+}
