@@ -1,7 +1,7 @@
 namespace Briteza.CommonAccessories
 {
     /// <summary>
-    /// Common accessories contract for devices with an audio jack.
+    /// Common contract of accessories with an audio jack.
     /// </summary>
     public interface IAudioJackProvider
     {
